@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
-using Bustools1553.DataTypes;
+using static Bustools1553.DataTypes;
 namespace Bustools1553
 {
     public class API
@@ -483,7 +483,7 @@ public static extern int TimeTagMode(uint cardnum, int TTDisplay, int TTInit, in
         // New calls for PXI boards
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_API_OpenChannel")]
-        public static extern int OpenChannel(out uint chnd, uint mode, int devid, uint channel);
+        public static extern int OpenChannel(ref uint chnd, uint mode, int devid, uint channel);
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_FindDevice")]
         public static extern int FindDevice(int device_type, int instance);

@@ -1,8 +1,14 @@
-# Builds the Bustools1553 binding and its sample, runs the tests, starts the sample.
+# Builds the Bustools1553 binding, its sample and the busapi32.DLL stand-in,
+# runs the tests, starts the sample.
 SAMPLE = 001_csharpapplication/src/samples/csharp_application
+STUB = stubs/busapi32
+export LD_LIBRARY_PATH := $(CURDIR)/$(STUB):$(LD_LIBRARY_PATH)
 
-build:
+build: $(STUB)/busapi32.DLL
 	dotnet build $(SAMPLE)/BustoolsCsApp.csproj
+
+$(STUB)/busapi32.DLL: $(STUB)/busapi32.c
+	gcc -Wall -O2 -shared -fPIC -pthread -o $@ $<
 
 test: build
 

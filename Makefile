@@ -11,6 +11,7 @@ $(STUB)/busapi32.DLL: $(STUB)/busapi32.c
 	gcc -Wall -O2 -shared -fPIC -pthread -o $@ $<
 
 test: build
+	dotnet test tests/BustoolsCsApp.Tests.csproj
 
 run: build
 	mono $(SAMPLE)/bin/Debug/net48/BustoolsCsApp.exe

@@ -265,7 +265,18 @@ static void bc_message(CHANNEL *bc, unsigned int messno, FIFO **hits, unsigned i
     }
 }
 
-/* the BC's thread: each frame runs the chain from message 0 through messno_next */
+/* runs the fifo callbacks of one message, in order, up to the NULL after them */
+static void *callback_thread(void *arg)
+{
+    FIFO **hits;
+    for (hits = arg; *hits; hits++)
+        (*hits)->callback((*hits)->handle, &(*hits)->f);
+    return NULL;
+}
+
+/* the BC's thread: each frame runs the chain from message 0 through messno_next.
+   It never calls the callbacks itself, so the runtime never takes it in: a short
+   thread, started and joined, calls them for each message. */
 static void *bc_thread(void *arg)
 {
     CHANNEL *bc = &channels[(uintptr_t)arg % CHANNELS];
@@ -278,7 +289,8 @@ static void *bc_thread(void *arg)
         for (sent = 0; ; sent++)
         {
             FIFO **hits;
-            unsigned int nhits = 0, i;
+            unsigned int nhits = 0;
+            pthread_t thread;
 
             pthread_mutex_lock(&lock);
             if (bc->bc_generation != generation)
@@ -297,8 +309,9 @@ static void *bc_thread(void *arg)
             messno = bc->bc_msg[messno].messno_next;
             pthread_mutex_unlock(&lock);
 
-            for (i = 0; i < nhits; i++)
-                hits[i]->callback(hits[i]->handle, &hits[i]->f);
+            hits[nhits] = NULL;
+            if (nhits && pthread_create(&thread, NULL, callback_thread, hits) == 0)
+                pthread_join(thread, NULL);
             free(hits);
             if (messno == 0)
                 break;

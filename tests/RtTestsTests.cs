@@ -108,6 +108,10 @@ namespace BustoolsCsApp.Tests
         [Fact]
         public void Job1_InitOnDefaults_PrintsZeroStatusesAndEachCallbackItsEvents()
         {
+            var fifo = new Bustools1553.DataTypes.API_INT_FIFO();
+            fifo.SetFilterMask(2, 1, 3, UInt32.MaxValue);
+            Assert.Equal(UInt32.MaxValue, fifo.FilterMask[(2 * 2 + 1) * 32 + 3]);
+
             OnUiThread(() =>
             {
                 const string bc = "Cardnum: 0, BC Message ID: 1, RT: 2, SA: 2";

@@ -156,7 +156,7 @@ namespace Bustools1553
             public uint dwMilliseconds;
             public uint FilterType;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constants.RT_ADDRESS_COUNT * Constants.RT_TRANREC_COUNT * Constants.RT_SUBADDR_COUNT)]
-            public uint[] FilterMask;
+            public uint[] FilterMask = new uint[Constants.RT_ADDRESS_COUNT * Constants.RT_TRANREC_COUNT * Constants.RT_SUBADDR_COUNT];
             public int head_index;
             public int tail_index;
             public int mask_index;

@@ -401,7 +401,7 @@ namespace Bustools1553
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_StatusGetStringLV")]
         public static extern int StatusGetStringLV(int status,
-            string string1);
+            StringBuilder string1);
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_TimeGetString")]
         public static extern int TimeGetString(ref BT1553_TIME curtime, StringBuilder string1);
@@ -541,7 +541,7 @@ public static extern int Playback_Check(string arg1, uint arg2);
         public static extern int GetBoardType(uint cardnum);
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_GetCSCRegs")]
-		public static extern int GetCSCRegs(uint cardnum, ushort csc, ushort acr);
+		public static extern int GetCSCRegs(uint cardnum, ref ushort csc, ref ushort acr);
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_BoardIsUSBMon")]
 		public static extern int BoardIsUSBMon(uint cardnum);

@@ -12,7 +12,7 @@ using Xunit.Sdk;
 
 namespace BustoolsCsApp.Tests
 {
-    // RtTests keeps its state for the whole process (bRtInited, the timer, the registered
+    // RtTests keeps its state for the whole process (rtStartStop, the timer, the registered
     // fifos), so the tests run in the order of their names.
     public class ByName : ITestCaseOrderer
     {
@@ -151,6 +151,14 @@ namespace BustoolsCsApp.Tests
                 Assert.NotEmpty(rtWords);
                 Assert.All(rtWords, w => Assert.True(IsRt2Sa2Buffer(w), w));
                 Assert.All(rtParts(text), p => Assert.DoesNotContain("RT/SA = 1/1", p));
+
+                // BC and BM on channel 2, with no RT there on the internal bus: RT 2 never answers
+                form = PressInit(f => { f.rbUserTimer.Checked = true; f.cbBmChannel.SelectedIndex = 1; f.cbBcChannel.SelectedIndex = 1; });
+                Func<string, List<string>> bcBmWords = t => Blocks(t, "User Timer")
+                    .SelectMany(b => Dumps(b.Substring(0, b.IndexOf("RT MBUFS")), "RT/SA = 2/2")).ToList();
+                text = WaitFor(form, t => bcBmWords(t).Count > 3);
+                Assert.NotEmpty(bcBmWords(text));
+                Assert.All(bcBmWords(text), w => Assert.Equal(string.Join(" ", Enumerable.Repeat("0000", 32)), w));
             });
         }
 
@@ -182,6 +190,11 @@ namespace BustoolsCsApp.Tests
                 form = PressInit(f => f.cbBcChannel.SelectedIndex = 1);
                 text = WaitFor(form, t => Dumps(t, bcOnCh2).Count > 2);
                 Assert.Equal(string.Join(" ", Enumerable.Repeat("0000", 32)), Dumps(text, bcOnCh2).Last());
+
+                form = PressInit(f => { f.cbRt2Channel.SelectedIndex = 1; f.cbBcChannel.SelectedIndex = 1; });
+                text = WaitFor(form, t => Dumps(t, bcOnCh2).Count > 2);
+                Assert.DoesNotMatch(@"status = [1-9]", text);
+                Assert.True(IsRt2Sa2Buffer(Dumps(text, bcOnCh2).Last()), text);
             });
         }
 

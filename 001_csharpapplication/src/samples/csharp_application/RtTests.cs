@@ -20,6 +20,11 @@ namespace BustoolsCsApp
         public static UInt32 gInternalExternalBus;
         public static UInt32 gTestBusEnableDisable;
 
+        // the channels that the user timer reads the BC, BM and RT messages from
+        public static UInt32 gCardnumBc;
+        public static UInt32 gCardnumBm;
+        public static UInt32 gCardnumRt;
+
         public static Hashtable rtStartStop = new Hashtable();
 
         public static System.Threading.Timer m_UserTimer = null;
@@ -86,15 +91,18 @@ namespace BustoolsCsApp
             bool bUseIntFifo = mainForm.rbIntFifo.Checked;
             channelToTest = mainForm.cbBmChannel.SelectedIndex == 0 ? gCardnumCh1 : gCardnumCh2;
             Init_BM(channelToTest, bUseIntFifo);
+            gCardnumBm = channelToTest;
 
             channelToTest = mainForm.cbRt1Channel.SelectedIndex == 0 ? gCardnumCh1 : gCardnumCh2;
             Init_RT(channelToTest, 1, bUseIntFifo);
 
             channelToTest = mainForm.cbRt2Channel.SelectedIndex == 0 ? gCardnumCh1 : gCardnumCh2;
             Init_RT(channelToTest, 2, bUseIntFifo);
+            gCardnumRt = channelToTest; // RT2 answers the transmit message
 
             channelToTest = mainForm.cbBcChannel.SelectedIndex == 0 ? gCardnumCh1 : gCardnumCh2;
             Init_BC(channelToTest, bUseIntFifo);
+            gCardnumBc = channelToTest;
 
             if (!bUseIntFifo)
             {
@@ -217,10 +225,11 @@ namespace BustoolsCsApp
 
             num_subaddr = 4;
 
-            if (bRtInited == false)
+            if (rtStartStop.ContainsKey(cardnum) == false)
             {
                 status = RT_Init(cardnum, 0);
                 bRtInited = true;
+                rtStartStop[cardnum] = true;
             }
             OutputMessage(string.Format("RT init status = {0}\r\n", status));
 
@@ -455,7 +464,7 @@ namespace BustoolsCsApp
                 bcMbufStruct[i] = new API_BC_MBUF_STRUCT(0);
             }
 
-            BC_ReadLastMessageBlock(0, -1, -1, -1, ref rVal, bcMbufStruct);
+            BC_ReadLastMessageBlock((int)gCardnumBc, -1, -1, -1, ref rVal, bcMbufStruct);
             OutputMessage(string.Format("Read {0} BC MBUFS\n", rVal));
 
             for (i = 0; i < rVal; i++)
@@ -474,7 +483,7 @@ namespace BustoolsCsApp
                 bmMbufStruct[i] = new API_BM_MBUF_STRUCT(0);
             }
 
-            BM_ReadLastMessageBlock(0, -1, -1, -1, ref rVal, bmMbufStruct);
+            BM_ReadLastMessageBlock((int)gCardnumBm, -1, -1, -1, ref rVal, bmMbufStruct);
             OutputMessage(string.Format("\r\nRead {0} BM MBUFS\n", rVal));
 
             for (i = 0; i < rVal; i++)
@@ -494,7 +503,7 @@ namespace BustoolsCsApp
                 rtMbufStruct[i] = new API_RT_MBUF_READ_STRUCT(0);
             }
 
-            RT_ReadLastMessageBlock(0, -1, -1, 1, ref rVal, rtMbufStruct);
+            RT_ReadLastMessageBlock((int)gCardnumRt, -1, -1, 1, ref rVal, rtMbufStruct);
             OutputMessage(string.Format("\r\nRead {0} RT MBUFS\n", rVal));
 
             for (i = 0; i < rVal; i++)

@@ -100,6 +100,9 @@ namespace BustoolsCsApp.Tests
             return string.Join(" ", Enumerable.Range(0, 32).Select(i => (0x2200 | b << 5 | i).ToString("X4")));
         }
 
+        // What a BC or BM reads of a transmit message that no RT answered.
+        static readonly string NoAnswerWords = string.Join(" ", Enumerable.Repeat("0000", 32));
+
         static bool IsRt2Sa2Buffer(string words)
         {
             return Enumerable.Range(0, 4).Select(Rt2Sa2Words).Contains(words);
@@ -158,7 +161,7 @@ namespace BustoolsCsApp.Tests
                     .SelectMany(b => Dumps(b.Substring(0, b.IndexOf("RT MBUFS")), "RT/SA = 2/2")).ToList();
                 text = WaitFor(form, t => bcBmWords(t).Count > 3);
                 Assert.NotEmpty(bcBmWords(text));
-                Assert.All(bcBmWords(text), w => Assert.Equal(string.Join(" ", Enumerable.Repeat("0000", 32)), w));
+                Assert.All(bcBmWords(text), w => Assert.Equal(NoAnswerWords, w));
             });
         }
 
@@ -189,7 +192,7 @@ namespace BustoolsCsApp.Tests
 
                 form = PressInit(f => f.cbBcChannel.SelectedIndex = 1);
                 text = WaitFor(form, t => Dumps(t, bcOnCh2).Count > 2);
-                Assert.Equal(string.Join(" ", Enumerable.Repeat("0000", 32)), Dumps(text, bcOnCh2).Last());
+                Assert.Equal(NoAnswerWords, Dumps(text, bcOnCh2).Last());
 
                 form = PressInit(f => { f.cbRt2Channel.SelectedIndex = 1; f.cbBcChannel.SelectedIndex = 1; });
                 text = WaitFor(form, t => Dumps(t, bcOnCh2).Count > 2);

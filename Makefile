@@ -1,6 +1,6 @@
 # Builds the Bustools1553 binding, its sample and the busapi32.DLL stand-in,
 # runs the tests, starts the sample.
-SAMPLE = 001_csharpapplication/src/samples/csharp_application
+SAMPLE = BustoolsCsApp
 STUB = stubs/busapi32
 export LD_LIBRARY_PATH := $(CURDIR)/$(STUB):$(LD_LIBRARY_PATH)
 

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Windows.Forms;
 
 using static Bustools1553.API;
+using static Bustools1553.Constants;
 using static Bustools1553.DataTypes;
 
 namespace BustoolsCsApp
@@ -68,8 +69,8 @@ namespace BustoolsCsApp
             status = OpenChannel(ref gCardnumCh2, bcgap, cardnum, 1);
             OutputMessage(string.Format("BusTools_API_OpenChannel for gCardnumCh2({0}) = {1}\r\n", gCardnumCh2, status));
 
-            gInternalExternalBus = (uint)((mainForm.rbExternal.Checked || mainForm.rbTestBus.Checked) ? 0 : 1);
-            gTestBusEnableDisable = (uint)(mainForm.rbTestBus.Checked ? 0x1000 : ~0x1000);
+            gInternalExternalBus = (mainForm.rbExternal.Checked || mainForm.rbTestBus.Checked) ? EXTERNAL_BUS : INTERNAL_BUS;
+            gTestBusEnableDisable = mainForm.rbTestBus.Checked ? TEST_BUS_ENABLE : TEST_BUS_DISABLE;
 
             //Set some parameters
             status = SetInternalBus(gCardnumCh1, gInternalExternalBus);
@@ -123,10 +124,10 @@ namespace BustoolsCsApp
             status = BM_Init(cardnum, 1, 1);
             OutputMessage(string.Format("BM Init status = {0}\r\n", status));
 
-            status = BM_MessageAlloc(cardnum, 200, ref memorySize, 64 * 1024);
+            status = BM_MessageAlloc(cardnum, 200, ref memorySize, BT1553_INT_END_OF_MESS);
             OutputMessage(string.Format("BM_MessageAlloc status = {0}, actual = {1}\r\n", status, memorySize));
 
-            status = BM_StartStop(cardnum, 1);
+            status = BM_StartStop(cardnum, START);
 
             if (bUseIntFifo)
             {
@@ -142,7 +143,7 @@ namespace BustoolsCsApp
 
             status = BC_Init(cardnum,
                 0,
-                64 * 1024,
+                BT1553_INT_END_OF_MESS,
                 0,
                 16,
                 14,
@@ -161,15 +162,15 @@ namespace BustoolsCsApp
 
             MBuf.messno = messid;
             MBuf.messno_next = (UInt16)(messid + 1);
-            MBuf.control = 0x0001;
-            MBuf.control |= 0x0100;
-            MBuf.control |= 0x0400;
-            MBuf.control |= 0x0080;
-            MBuf.control |= 0x0008;
+            MBuf.control = BC_CONTROL_MESSAGE;
+            MBuf.control |= BC_CONTROL_BUFFERA;
+            MBuf.control |= BC_CONTROL_CHANNELA;
+            MBuf.control |= BC_CONTROL_INTERRUPT;
+            MBuf.control |= BC_CONTROL_MFRAME_BEG;
             MBuf.mess_command1.rtaddr = 1;
             MBuf.mess_command1.subaddr = 1;
             MBuf.mess_command1.wcount = 1;
-            MBuf.mess_command1.tran_rec = 0;
+            MBuf.mess_command1.tran_rec = RECEIVE;
             MBuf.errorid = 0;
             MBuf.gap_time = 10;
             MBuf.long_gap = 0;
@@ -183,21 +184,21 @@ namespace BustoolsCsApp
 
             MBuf.messno = messid;
             MBuf.messno_next = 0;
-            MBuf.control = 0x0001;
-            MBuf.control |= 0x0100;
-            MBuf.control |= 0x0400;
-            MBuf.control |= 0x0080;
-            MBuf.control |= 0x0010;
+            MBuf.control = BC_CONTROL_MESSAGE;
+            MBuf.control |= BC_CONTROL_BUFFERA;
+            MBuf.control |= BC_CONTROL_CHANNELA;
+            MBuf.control |= BC_CONTROL_INTERRUPT;
+            MBuf.control |= BC_CONTROL_MFRAME_END;
             MBuf.mess_command1.rtaddr = 2;
             MBuf.mess_command1.subaddr = 2;
             MBuf.mess_command1.wcount = 32;
-            MBuf.mess_command1.tran_rec = 1;
+            MBuf.mess_command1.tran_rec = TRANSMIT;
             MBuf.errorid = 0;
             MBuf.gap_time = 10;
             status = BC_MessageWrite(cardnum, messid, MBuf);
             OutputMessage(string.Format("BusTools_BC_MessageWrite {0} status = {1}\r\n", messid, status));
 
-            status = BC_StartStop(cardnum, 1);
+            status = BC_StartStop(cardnum, START);
             OutputMessage(string.Format("BC StartStop status = {0}\r\n", status));
 
             if (bUseIntFifo)
@@ -221,7 +222,7 @@ namespace BustoolsCsApp
             UInt32 wc;
             UInt16 val;
 
-            UInt32 max_subaddr = 32;
+            UInt32 max_subaddr = RT_SUBADDR_COUNT;
 
             num_subaddr = 4;
 
@@ -253,7 +254,7 @@ namespace BustoolsCsApp
                 }
             }
 
-            MBuf.enable = 0x10000;
+            MBuf.enable = BT1553_INT_END_OF_MESS;
             MBuf.error_inj_id = 0;
 
             for (wc = 0; wc < max_subaddr; wc++)
@@ -290,7 +291,7 @@ namespace BustoolsCsApp
 
             }
 
-            status = RT_StartStop(cardnum, 1);
+            status = RT_StartStop(cardnum, START);
 
             if (bUseIntFifo)
             {
@@ -417,7 +418,7 @@ namespace BustoolsCsApp
                 OutputMessage(string.Format("Cardnum: {0}, BC Message ID: {1}, RT: {2}, SA: {3}\r\n",
                     cardnum, intfifo.fifo[tail].bufferID, intfifo.fifo[tail].rtaddress, intfifo.fifo[tail].subaddress));
 
-                if ((intfifo.fifo[tail].event_type & 0x10) != 0)
+                if ((intfifo.fifo[tail].event_type & EVENT_BC_MESSAGE) != 0)
                 {
                     if(intfifo.fifo[tail].rtaddress == 2 && intfifo.fifo[tail].subaddress == 2)
                     {
@@ -542,9 +543,9 @@ namespace BustoolsCsApp
         {
             IntPtr intFifoAddr = CreateIntFifo(bcIntFifoDelegate);
             API_INT_FIFO intFifoStruct = (API_INT_FIFO)Marshal.PtrToStructure(intFifoAddr, typeof(API_INT_FIFO));
-            intFifoStruct.iPriority = 1;
+            intFifoStruct.iPriority = THREAD_PRIORITY_ABOVE_NORMAL;
             intFifoStruct.dwMilliseconds = UInt32.MaxValue;
-            intFifoStruct.FilterType = 0x10;
+            intFifoStruct.FilterType = EVENT_BC_MESSAGE;
 
             int rtaddr;
             int subaddr;
@@ -561,7 +562,7 @@ namespace BustoolsCsApp
 
             Int32 rval = UpdateIntFifo(intFifoAddr, intFifoStruct);
 
-            rval = RegisterFunction(cardnum, intFifoAddr, 1);
+            rval = RegisterFunction(cardnum, intFifoAddr, REGISTER_FUNCTION);
 
             OutputMessage(string.Format("BusTools_RegisterFunction BC status = {0}\r\n", rval));
         }
@@ -570,9 +571,9 @@ namespace BustoolsCsApp
         {
             IntPtr intFifoAddr = CreateIntFifo(bmIntFifoDelegate);
             API_INT_FIFO intFifoStruct = (API_INT_FIFO)Marshal.PtrToStructure(intFifoAddr, typeof(API_INT_FIFO));
-            intFifoStruct.iPriority = 15;
+            intFifoStruct.iPriority = THREAD_PRIORITY_TIME_CRITICAL;
             intFifoStruct.dwMilliseconds = UInt32.MaxValue;
-            intFifoStruct.FilterType = 0x08;
+            intFifoStruct.FilterType = EVENT_BM_MESSAGE;
 
             int rtaddr;
             int subaddr;
@@ -589,7 +590,7 @@ namespace BustoolsCsApp
 
             Int32 rval = UpdateIntFifo(intFifoAddr, intFifoStruct);
 
-            rval = RegisterFunction(cardnum, intFifoAddr, 1);
+            rval = RegisterFunction(cardnum, intFifoAddr, REGISTER_FUNCTION);
 
             OutputMessage(string.Format("BusTools_RegisterFunction BM status = {0}\r\n", rval));
         }
@@ -608,9 +609,9 @@ namespace BustoolsCsApp
             }
 
             API_INT_FIFO intFifoStruct = (API_INT_FIFO)Marshal.PtrToStructure(intFifoAddr, typeof(API_INT_FIFO));
-            intFifoStruct.iPriority = 15;
+            intFifoStruct.iPriority = THREAD_PRIORITY_TIME_CRITICAL;
             intFifoStruct.dwMilliseconds = UInt32.MaxValue;
-            intFifoStruct.FilterType = 0x04;
+            intFifoStruct.FilterType = EVENT_RT_MESSAGE;
 
             int rtaddr;
             int subaddr;
@@ -624,7 +625,7 @@ namespace BustoolsCsApp
 
             Int32 rval = UpdateIntFifo(intFifoAddr, intFifoStruct);
 
-            rval = RegisterFunction(cardnum, intFifoAddr, 1);
+            rval = RegisterFunction(cardnum, intFifoAddr, REGISTER_FUNCTION);
 
             OutputMessage(string.Format("BusTools_RegisterFunction RT status = {0}\r\n", rval));
         }

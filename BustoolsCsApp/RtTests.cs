@@ -216,15 +216,15 @@ namespace BustoolsCsApp
             API_RT_ABUF AbufBuffer = new API_RT_ABUF();
 
             Int32 status = 0;
-            Int32 i, num_subaddr;
-            UInt32 j;
+            Int32 i, num_mbufs;
+            UInt32 tr;
             UInt32 subaddr;
-            UInt32 wc;
+            UInt32 mbuf_id;
             UInt16 val;
 
             UInt32 max_subaddr = RT_SUBADDR_COUNT;
 
-            num_subaddr = 4;
+            num_mbufs = 4;
 
             if (rtStartStop.ContainsKey(cardnum) == false)
             {
@@ -245,29 +245,29 @@ namespace BustoolsCsApp
 
             CircularBuffer.legal_wordcount = 0xffffffff;
 
-            for (subaddr = 0; subaddr < 2; subaddr++)
+            for (tr = 0; tr < RT_TRANREC_COUNT; tr++)
             {
-                for (wc = 0; wc < max_subaddr; wc++)
+                for (subaddr = 0; subaddr < max_subaddr; subaddr++)
                 {
                     // for circular buffer one rt addr for all subaddresses
-                    status = RT_CbufWrite(cardnum, rt_addr, wc, subaddr, num_subaddr, CircularBuffer);
+                    status = RT_CbufWrite(cardnum, rt_addr, subaddr, tr, num_mbufs, CircularBuffer);
                 }
             }
 
             MBuf.enable = BT1553_INT_END_OF_MESS;
             MBuf.error_inj_id = 0;
 
-            for (wc = 0; wc < max_subaddr; wc++)
+            for (subaddr = 0; subaddr < max_subaddr; subaddr++)
             {
-                for (subaddr = 0; subaddr < num_subaddr; subaddr++)
+                for (mbuf_id = 0; mbuf_id < num_mbufs; mbuf_id++)
                 {
-                    for (j = 0; j < 2; j++)
+                    for (tr = 0; tr < RT_TRANREC_COUNT; tr++)
                     {
                         for (i = 0; i < 32; i++)
                         {
                             val = (UInt16)((rt_addr << 12) |
-                                (wc << 8) |
-                                (subaddr << 5) | (UInt32)i);
+                                (subaddr << 8) |
+                                (mbuf_id << 5) | (UInt32)i);
                             MBuf.mess_data[i] = val;
 
                         }
@@ -275,9 +275,9 @@ namespace BustoolsCsApp
                         status = RT_MessageWrite(
                             cardnum,
                             rt_addr,
-                            wc,
-                            j,
                             subaddr,
+                            tr,
+                            mbuf_id,
                             MBuf);
 
                         if (status != 0)
@@ -548,14 +548,14 @@ namespace BustoolsCsApp
             intFifoStruct.FilterType = EVENT_BC_MESSAGE;
 
             int rtaddr;
-            int subaddr;
-            for (rtaddr = 0; rtaddr < 32; rtaddr++)
+            int tr;
+            for (rtaddr = 0; rtaddr < RT_ADDRESS_COUNT; rtaddr++)
             {
-                for (subaddr = 0; subaddr < 2; subaddr++)
+                for (tr = 0; tr < RT_TRANREC_COUNT; tr++)
                 {
-                    for (int wordCount = 0; wordCount < 32; wordCount++)
+                    for (int subaddr = 0; subaddr < RT_SUBADDR_COUNT; subaddr++)
                     {
-                        intFifoStruct.SetFilterMask(rtaddr, subaddr, wordCount, UInt32.MaxValue);
+                        intFifoStruct.SetFilterMask(rtaddr, tr, subaddr, UInt32.MaxValue);
                     }
                 }
             }
@@ -576,14 +576,14 @@ namespace BustoolsCsApp
             intFifoStruct.FilterType = EVENT_BM_MESSAGE;
 
             int rtaddr;
-            int subaddr;
-            for (rtaddr = 0; rtaddr < 32; rtaddr++)
+            int tr;
+            for (rtaddr = 0; rtaddr < RT_ADDRESS_COUNT; rtaddr++)
             {
-                for (subaddr = 0; subaddr < 2; subaddr++)
+                for (tr = 0; tr < RT_TRANREC_COUNT; tr++)
                 {
-                    for (int wordCount = 0; wordCount < 32; wordCount++)
+                    for (int subaddr = 0; subaddr < RT_SUBADDR_COUNT; subaddr++)
                     {
-                        intFifoStruct.SetFilterMask(rtaddr, subaddr, wordCount, UInt32.MaxValue);
+                        intFifoStruct.SetFilterMask(rtaddr, tr, subaddr, UInt32.MaxValue);
                     }
                 }
             }
@@ -613,13 +613,13 @@ namespace BustoolsCsApp
             intFifoStruct.dwMilliseconds = UInt32.MaxValue;
             intFifoStruct.FilterType = EVENT_RT_MESSAGE;
 
-            int rtaddr;
             int subaddr;
-            for (rtaddr = 0; rtaddr < 32; rtaddr++)
+            int tr;
+            for (subaddr = 0; subaddr < RT_SUBADDR_COUNT; subaddr++)
             {
-                for (subaddr = 0; subaddr < 2; subaddr++)
+                for (tr = 0; tr < RT_TRANREC_COUNT; tr++)
                 {
-                    intFifoStruct.SetFilterMask((int)rtNum, subaddr, rtaddr, UInt32.MaxValue);
+                    intFifoStruct.SetFilterMask((int)rtNum, tr, subaddr, UInt32.MaxValue);
                 }
             }
 

@@ -315,7 +315,7 @@ namespace BustoolsCsApp
 
             while (tail != intfifo.head_index)
             {
-                UInt32 bufferID = (UInt32)intfifo.fifo[tail].bufferID;
+                UInt32 bufferID = intfifo.fifo[tail].bufferID;
 
                 BM_MessageRead(cardnum, bufferID, bmbuf);
 
@@ -422,7 +422,7 @@ namespace BustoolsCsApp
                 {
                     if(intfifo.fifo[tail].rtaddress == 2 && intfifo.fifo[tail].subaddress == 2)
                     {
-                        UInt32 bufferID = (UInt32)intfifo.fifo[tail].bufferID;
+                        UInt32 bufferID = intfifo.fifo[tail].bufferID;
 
                         BC_MessageRead(cardnum, bufferID, mbuf);
 

@@ -411,7 +411,7 @@ namespace Bustools1553
         public static extern int TimeTagInit(uint cardnum);
 
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_TimeTagMode")]
-public static extern int TimeTagMode(uint cardnum, int TTDisplay, int TTInit, int TTMode, string DLLanme, uint TTPeriod, uint  lParm1, uint lParm2);
+public static extern int TimeTagMode(uint cardnum, int TTDisplay, int TTInit, int TTMode, string DLLname, uint TTPeriod, uint  lParm1, uint lParm2);
         [DllImport("busapi32.DLL", EntryPoint = "BusTools_TimeTagRead")]
         public static extern int TimeTagRead(uint cardnum, ref BT1553_TIME timetag);
 

@@ -13,17 +13,17 @@ using Xunit.Sdk;
 namespace BustoolsCsApp.Tests
 {
     // RtTests keeps its state for the whole process (rtStartStop, the timer, the registered
-    // fifos), so the tests run in the order of their names.
-    public class ByName : ITestCaseOrderer
+    // fifos), so the tests run in the order they are written.
+    public class AsWritten : ITestCaseOrderer
     {
         public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases)
             where TTestCase : ITestCase
         {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name);
+            return testCases.OrderBy(t => ((IReflectionMethodInfo)t.TestMethod.Method).MethodInfo.MetadataToken);
         }
     }
 
-    [TestCaseOrderer("BustoolsCsApp.Tests.ByName", "BustoolsCsApp.Tests")]
+    [TestCaseOrderer("BustoolsCsApp.Tests.AsWritten", "BustoolsCsApp.Tests")]
     public class RtTestsTests
     {
         // All forms live on one thread, which pumps the callbacks' Invoke calls of every test.
@@ -109,7 +109,7 @@ namespace BustoolsCsApp.Tests
         }
 
         [Fact]
-        public void Job1_InitOnDefaults_PrintsZeroStatusesAndEachCallbackItsEvents()
+        public void InitOnDefaults_PrintsZeroStatusesAndEachCallbackItsEvents()
         {
             var fifo = new Bustools1553.DataTypes.API_INT_FIFO();
             fifo.SetFilterMask(2, 1, 3, UInt32.MaxValue);
@@ -139,7 +139,7 @@ namespace BustoolsCsApp.Tests
         }
 
         [Fact]
-        public void Job2_UserTimer_ReadsTheMessagesAndOnlyTheRtTransmitMessages()
+        public void UserTimer_ReadsTheMessagesAndOnlyTheRtTransmitMessages()
         {
             OnUiThread(() =>
             {
@@ -166,7 +166,7 @@ namespace BustoolsCsApp.Tests
         }
 
         [Fact]
-        public void Job3_TestBus_IsSetOnBothChannels()
+        public void TestBus_IsSetOnBothChannels()
         {
             OnUiThread(() =>
             {
@@ -179,7 +179,7 @@ namespace BustoolsCsApp.Tests
         }
 
         [Fact]
-        public void Job4_BcOnChannel2_HearsTheRtsOnlyOverTheExternalBus()
+        public void BcOnChannel2_HearsTheRtsOnlyOverTheExternalBus()
         {
             OnUiThread(() =>
             {
@@ -202,7 +202,7 @@ namespace BustoolsCsApp.Tests
         }
 
         [Fact]
-        public void Job5_DeviceWithNoBoard_PrintsTheFailingOpenChannelStatus()
+        public void DeviceWithNoBoard_PrintsTheFailingOpenChannelStatus()
         {
             OnUiThread(() =>
             {

@@ -30,8 +30,6 @@ namespace BustoolsCsApp
 
         public static System.Threading.Timer m_UserTimer = null;
 
-        public static bool bRtInited = false;
-
         public static Mutex mutex = new Mutex();
 
         public static AddToOutputDelegate addDelegate = new AddToOutputDelegate(AddStringToOutput);
@@ -229,7 +227,6 @@ namespace BustoolsCsApp
             if (rtStartStop.ContainsKey(cardnum) == false)
             {
                 status = RT_Init(cardnum, 0);
-                bRtInited = true;
                 rtStartStop[cardnum] = true;
             }
             OutputMessage(string.Format("RT init status = {0}\r\n", status));
